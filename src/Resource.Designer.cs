@@ -6,6 +6,18 @@ namespace MiriLio.FormsPlugin.Droid {
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource {
 		
+		public partial class Drawable {
+			
+			// aapt resource value: 0x7F020000
+			public const int hide_password = 2130837504;
+			
+			// aapt resource value: 0x7F020001
+			public const int show_password = 2130837505;
+			
+			private Drawable() {
+			}
+		}
+		
 		public partial class Styleable {
 			
 			private Styleable() {

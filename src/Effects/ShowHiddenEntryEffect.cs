@@ -5,6 +5,9 @@ using AndroidX.Core.Content;
 using Xamarin.Forms.Platform.Android;
 using static Android.App.Application;
 
+[assembly: Xamarin.Forms.ResolutionGroupName("MiriLio")]
+[assembly: Xamarin.Forms.ExportEffect(typeof(MiriLio.FormsPlugin.Droid.Effects.ShowHiddenEntryEffect), "ShowHiddenEntryEffect")]
+
 namespace MiriLio.FormsPlugin.Droid.Effects
 {
     public class ShowHiddenEntryEffect : PlatformEffect
@@ -38,10 +41,8 @@ namespace MiriLio.FormsPlugin.Droid.Effects
 			{
 				if (e.Action == Android.Views.MotionEventActions.Up)
 				{
-					// RawX is in screen coordinates and Right is relative to the parent, so this
-					// hit test matches only when the entry's parent sits at the screen's left
-					// edge. It needs a right drawable, which configureControl sets.
-					if (e.RawX >= editText.Right - editText.GetCompoundDrawables()[2].Bounds.Width())
+					// It needs a right drawable, which configureControl sets.
+					if (e.GetX() >= editText.Width - editText.GetCompoundDrawables()[2].Bounds.Width())
 					{
 						// A null TransformationMethod means the text is shown plain, so this tap
 						// masks it again and restores the show icon.
