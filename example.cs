@@ -1,5 +1,4 @@
 #:project src/MiriLio.FormsPlugin.Droid.csproj
-// Does the host's part, as Forms.Init and the Entry renderer do on a device.
 using System.Reflection;
 using Android.Text.Method;
 using Android.Views;
@@ -15,14 +14,16 @@ Registrar.RegisterEffects((string)group!, assembly.GetCustomAttributes<ExportEff
 
 var entry = new Entry { IsPassword = true };
 entry.Effects.Add(Effect.Resolve("MiriLio.ShowHiddenEntryEffect"));
-var editText = new EditText { Width = 300, TransformationMethod = entry.IsPassword ? PasswordTransformationMethod.Instance : null };
+var editText = new EditText { Width = 300, TransformationMethod = PasswordTransformationMethod.Instance };
 ((IElementController)entry).EffectControlProvider = new Renderer(editText);
 
-foreach (var x in args.Select(float.Parse))
+foreach (var arg in args)
 {
+	if (arg == "-") { entry.Effects.Clear(); continue; }
+	var x = float.Parse(arg);
 	editText.DispatchTouchEvent(new MotionEvent(MotionEventActions.Down, x));
 	editText.DispatchTouchEvent(new MotionEvent(MotionEventActions.Up, x));
-	var icon = editText.GetCompoundDrawables()[2].Id == Resource.Drawable.show_password ? "show" : "hide";
+	var icon = editText.GetCompoundDrawables()[2]?.Id switch { null => "none", Resource.Drawable.show_password => "show", _ => "hide" };
 	Console.WriteLine($"{x}: password {(editText.TransformationMethod == null ? "shown" : "hidden")}, icon {icon}");
 }
 

@@ -8,10 +8,8 @@ namespace MiriLio.FormsPlugin.Droid {
 		
 		public partial class Drawable {
 			
-			// aapt resource value: 0x7F020000
 			public const int hide_password = 2130837504;
 			
-			// aapt resource value: 0x7F020001
 			public const int show_password = 2130837505;
 			
 			private Drawable() {

@@ -1,10 +1,14 @@
-// Stand-in for the Android host (Mono.Android, AndroidX.Core, Xamarin.Forms.Platform.Android): only what the effect calls.
+// Stand-in for the Android host: only what the effect and example.cs call.
+using Android.Content;
+using Android.Graphics.Drawables;
+using Android.Text.Method;
+using AView = Android.Views.View;
 namespace Java.Lang { public class Object { } }
 namespace Android.Content { public class Context { } }
-namespace Android.App { public class Application { public static Android.Content.Context Context { get; } = new(); } }
+namespace Android.App { public class Application { public static Context Context { get; } = new(); } }
 namespace Android.Graphics { public class Rect(int width) { public int Width() => width; } }
 namespace Android.Graphics.Drawables { public class Drawable(int id) { public int Id => id; public Rect Bounds { get; } = new(48); } }
-namespace AndroidX.Core.Content { public static class ContextCompat { public static Android.Graphics.Drawables.Drawable GetDrawable(Android.Content.Context context, int id) => new(id); } }
+namespace AndroidX.Core.Content { public static class ContextCompat { public static Drawable GetDrawable(Context context, int id) => new(id); } }
 namespace Android.Text.Method
 {
 	public interface ITransformationMethod { }
@@ -18,18 +22,17 @@ namespace Android.Views
 }
 namespace Android.Widget
 {
-	using Android.Graphics.Drawables;
 	using Android.Views;
 	public class EditText : View
 	{
 		Drawable[] drawables = new Drawable[4];
 		IOnTouchListener listener;
 		public int Width { get; set; }
-		public Android.Text.Method.ITransformationMethod TransformationMethod { get; set; }
-		public Drawable[] GetCompoundDrawables() => [.. drawables];
+		public ITransformationMethod TransformationMethod { get; set; }
+		public Drawable[] GetCompoundDrawables() => drawables;
 		public void SetCompoundDrawablesWithIntrinsicBounds(Drawable left, Drawable top, Drawable right, Drawable bottom) => drawables = [left, top, right, bottom];
 		public void SetOnTouchListener(IOnTouchListener l) => listener = l;
-		public bool DispatchTouchEvent(MotionEvent e) => listener != null && listener.OnTouch(this, e);
+		public bool DispatchTouchEvent(MotionEvent e) => listener?.OnTouch(this, e) == true;
 	}
 }
-namespace Xamarin.Forms.Platform.Android { public abstract class PlatformEffect : PlatformEffect<global::Android.Views.View, global::Android.Views.View> { } }
+namespace Xamarin.Forms.Platform.Android { public abstract class PlatformEffect : PlatformEffect<AView, AView> { } }

@@ -19,7 +19,9 @@ namespace MiriLio.FormsPlugin.Droid.Effects
 
 		protected override void OnDetached()
 		{
-
+			var control = (EditText)Control;
+			control.SetOnTouchListener(null);
+			control.SetCompoundDrawablesWithIntrinsicBounds(control.GetCompoundDrawables()[0], null, null, null);
 		}
 
 		void configureControl()
