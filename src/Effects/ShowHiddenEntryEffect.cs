@@ -29,7 +29,7 @@ namespace MiriLio.FormsPlugin.Droid.Effects
 			var control = (EditText)Control;
 			// Keeps any existing left drawable so replacing the right one does not drop it.
 			var currentDrawable = control.GetCompoundDrawables()[0];
-			control.SetCompoundDrawablesWithIntrinsicBounds(currentDrawable ?? null, null,
+			control.SetCompoundDrawablesWithIntrinsicBounds(currentDrawable, null,
 			   ContextCompat.GetDrawable(Context, Resource.Drawable.show_password), null);
 			control.SetOnTouchListener(new OnDrawableTouchListener());
 		}
@@ -52,14 +52,14 @@ namespace MiriLio.FormsPlugin.Droid.Effects
 						{
 							editText.TransformationMethod = PasswordTransformationMethod.Instance;
 							var currentDrawable = editText.GetCompoundDrawables()[0];
-							editText.SetCompoundDrawablesWithIntrinsicBounds(currentDrawable ?? null, null,
+							editText.SetCompoundDrawablesWithIntrinsicBounds(currentDrawable, null,
 							ContextCompat.GetDrawable(Context, Resource.Drawable.show_password), null);
 						}
 						else
 						{
 							editText.TransformationMethod = null;
 							var currentDrawable = editText.GetCompoundDrawables()[0];
-							editText.SetCompoundDrawablesWithIntrinsicBounds(currentDrawable ?? null, null,
+							editText.SetCompoundDrawablesWithIntrinsicBounds(currentDrawable, null,
 							ContextCompat.GetDrawable(Context, Resource.Drawable.hide_password), null);
 						}
 						return true;
